@@ -22,7 +22,6 @@ namespace CloudServer
         private readonly string _accessId;
         private readonly string _secret;
         private readonly HashSet<string> _credences = new HashSet<string>();
-        private Thread _thread;
 
         public CloudServer(string prefix, string accessId, string secret)
         {
@@ -34,8 +33,7 @@ namespace CloudServer
         public void Start()
         {
             _listener.Start();
-            _thread = new Thread(Listen) { IsBackground = true };
-            _thread.Start();
+            new Thread(Listen) { IsBackground = true }.Start();
         }
 
         public void Stop()
