@@ -2,8 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
+using System.Reflection;
 using System.Security.Cryptography;
 using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Web;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -50,6 +53,7 @@ namespace GetBillDemo.Tests
             Assert.Equal(HttpStatusCode.Unauthorized, response.StatusCode);
             Assert.Equal("SignatureDoesNotMatch", response.ErrorCode);
             Assert.Equal("签名错误", response.ErrorMessage);
+            Assert.Equal(SecurityProtocolType.SystemDefault, ServicePointManager.SecurityProtocol);
 
             _cloud.License();
             Assert.Equal("非法URI", new RestServiceClient().Get("ftp://127.0.0.1/any").ErrorMessage);
@@ -126,6 +130,42 @@ namespace GetBillDemo.Tests
             string computerId = ClientUtils.GetComputerId();
             Assert.False(string.IsNullOrEmpty(computerId));
             Assert.Equal(computerId, ClientUtils.GetComputerId());
+        }
+
+        [Fact]
+        public void Encrypt3DES_KeepsItsKeyWhenSignOnUrlsAreBuiltAtOnce()
+        {
+            object[] keyAndIV = { Encoding.UTF8.GetBytes("seed"), null, null };
+            typeof(CryptoUtils).GetMethod("GetKeyAndIV", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, keyAndIV);
+            ICryptoTransform decryptor = new TripleDESCryptoServiceProvider().CreateDecryptor((byte[])keyAndIV[1], (byte[])keyAndIV[2]);
+
+            int wrong = 0;
+            Parallel.For(0, 2000, i =>
+            {
+                string hex = CryptoUtils.Encrypt3DES("user" + i, "seed");
+                byte[] cipher = new byte[hex.Length / 2];
+                for (int b = 0; b < cipher.Length; b++)
+                {
+                    cipher[b] = Convert.ToByte(hex.Substring(b * 2, 2), 16);
+                }
+                try
+                {
+                    byte[] plain;
+                    lock (decryptor)
+                    {
+                        plain = decryptor.TransformFinalBlock(cipher, 0, cipher.Length);
+                    }
+                    if (Encoding.UTF8.GetString(plain, 8, plain.Length - 8) != "user" + i)
+                    {
+                        Interlocked.Increment(ref wrong);
+                    }
+                }
+                catch (CryptographicException)
+                {
+                    Interlocked.Increment(ref wrong);
+                }
+            });
+            Assert.Equal(0, wrong);
         }
 
         [Fact]

@@ -168,8 +168,8 @@ namespace VALRELIO.Cloud.RestClient
 
         public HttpWebRequest CreateRestRequest(string restUrl, HttpMethod method, string contentType)
         {
-            Uri requestUri = new Uri(restUrl);
-            if (requestUri.Scheme != Uri.UriSchemeHttp && requestUri.Scheme != Uri.UriSchemeHttps)
+            Uri requestUri;
+            if (!Uri.TryCreate(restUrl, UriKind.Absolute, out requestUri) || requestUri.Scheme != Uri.UriSchemeHttp && requestUri.Scheme != Uri.UriSchemeHttps)
             {
                 return null;
             }
@@ -220,7 +220,7 @@ namespace VALRELIO.Cloud.RestClient
             request.CookieContainer = new CookieContainer();
 
             ServicePointManager.Expect100Continue = true;
-            ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls;
+            ServicePointManager.SecurityProtocol = SecurityProtocolType.SystemDefault;
 
             return request;
         }
@@ -282,9 +282,13 @@ namespace VALRELIO.Cloud.RestClient
 
                 //2. 发送请求
                 ServicePointManager.DefaultConnectionLimit = 512;
-                HttpWebResponse httpResponse = restRequest.GetResponse() as HttpWebResponse;
-                response.StatusCode = httpResponse.StatusCode;
-                response.ResponseStream = httpResponse.GetResponseStream();
+                using (HttpWebResponse httpResponse = restRequest.GetResponse() as HttpWebResponse)
+                {
+                    response.StatusCode = httpResponse.StatusCode;
+                    response.ResponseStream = new MemoryStream();
+                    httpResponse.GetResponseStream().CopyTo(response.ResponseStream);
+                    response.ResponseStream.Position = 0;
+                }
                 response.SetSuccess();
             }
             catch (WebException webException)

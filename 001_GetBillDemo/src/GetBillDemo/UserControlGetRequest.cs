@@ -93,6 +93,10 @@ namespace GetBillDemo
                     {
                         tbGetResponse.Text = JsonUitl.ConvertJsonString(respStr);
                     }
+                    else
+                    {
+                        tbGetResponse.Clear();
+                    }
                 }
                 else
                 {

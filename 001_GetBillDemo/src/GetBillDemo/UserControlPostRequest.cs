@@ -44,6 +44,10 @@ namespace GetBillDemo
                     {
                         tbPostResponse.Text = JsonUitl.ConvertJsonString(respStr);
                     }
+                    else
+                    {
+                        tbPostResponse.Clear();
+                    }
                 }
                 else
                 {

@@ -44,16 +44,18 @@ namespace VALRELIO.Cloud.RestClient.Utils
             string macAdress = "";
             try
             {
-                ManagementObjectSearcher query = new ManagementObjectSearcher("SELECT * FROM Win32_NetworkAdapterConfiguration");
-                foreach (ManagementObject mo in query.Get())
+                using (ManagementObjectSearcher query = new ManagementObjectSearcher("SELECT * FROM Win32_NetworkAdapterConfiguration"))
+                using (ManagementObjectCollection results = query.Get())
                 {
-                    if ((bool)mo["IPEnabled"])
+                    foreach (ManagementObject mo in results)
                     {
-                        macAdress = mo["MacAddress"].ToString();
-                        break;
+                        if ((bool)mo["IPEnabled"])
+                        {
+                            macAdress = mo["MacAddress"].ToString();
+                            break;
+                        }
                     }
                 }
-                query.Dispose();
             }
             catch
             { }
@@ -71,17 +73,19 @@ namespace VALRELIO.Cloud.RestClient.Utils
             string val = null;
             try
             {
-                ManagementObjectSearcher query = new ManagementObjectSearcher("SELECT * FROM " + path);
-                foreach (ManagementObject mo in query.Get())
+                using (ManagementObjectSearcher query = new ManagementObjectSearcher("SELECT * FROM " + path))
+                using (ManagementObjectCollection results = query.Get())
                 {
-                    if (!string.IsNullOrEmpty(filterName) && !filterVlaue.Equals(mo[filterName].ToString(), StringComparison.CurrentCultureIgnoreCase))
+                    foreach (ManagementObject mo in results)
                     {
-                        continue;
-                    }
+                        if (!string.IsNullOrEmpty(filterName) && !filterVlaue.Equals(mo[filterName].ToString(), StringComparison.CurrentCultureIgnoreCase))
+                        {
+                            continue;
+                        }
 
-                    val = mo[propertyName].ToString();
+                        val = mo[propertyName].ToString();
+                    }
                 }
-                query.Dispose();
             }
             catch
             { }

@@ -130,7 +130,10 @@ namespace VALRELIO.Cloud.RestClient.Utils
             for (int i = 0; i < round; ++i)
             {
                 result = source;
-                source = _sha1.ComputeHash(result);
+                lock (_sha1)
+                {
+                    source = _sha1.ComputeHash(result);
+                }
             }
             if (result == null)
                 return source;

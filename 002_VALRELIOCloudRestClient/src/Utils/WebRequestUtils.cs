@@ -42,15 +42,15 @@ namespace VALRELIO.Cloud.RestClient.Utils
 
         public static ResponseInfo Post(string uri, string postData, Dictionary<string,Cookie> cookies=null, string contentType="application/json")
         {
-            var request = CreateWebRequest(uri, cookies);
             ResponseInfo responseInfo = new ResponseInfo();
-            if (request == null)
-            {
-                responseInfo.SetError("非法URI");
-                return responseInfo;
-            }
             try
             {
+                var request = CreateWebRequest(uri, cookies);
+                if (request == null)
+                {
+                    responseInfo.SetError("非法URI");
+                    return responseInfo;
+                }
                 var bytes = Encoding.UTF8.GetBytes(postData);
                 request.ContentType = contentType;
                 request.Method = "POST";
