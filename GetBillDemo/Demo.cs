@@ -227,7 +227,7 @@ namespace GetBillDemo
         /// Loads the chosen licence file and publishes its server address through the static
         /// serverUrl for every tab.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void btnSelect_Click(object sender, EventArgs e)
         {
             // Cleared each time so the dialog does not reopen on a stale name or folder.
             openFileDialog.InitialDirectory = "";
@@ -246,8 +246,7 @@ namespace GetBillDemo
                   RestServiceClient.LoadLicense(openFileDialog.FileName);
                   // Read only after LoadLicense succeeds; on an exception serverUrl and the
                   // address box keep their previous values.
-                  string url = RestServiceClient.RestRootAddress;
-                  serverUrl = url;
+                  serverUrl = RestServiceClient.RestRootAddress;
                   this.serverAddress.Text = serverUrl;
                }
                catch (Exception ex)
@@ -354,7 +353,7 @@ namespace GetBillDemo
             this.btnSelect.TabIndex = 2;
             this.btnSelect.Text = "选择授权文件";
             this.btnSelect.UseVisualStyleBackColor = true;
-            this.btnSelect.Click += new System.EventHandler(this.button1_Click);
+            this.btnSelect.Click += new System.EventHandler(this.btnSelect_Click);
             // 
             // filePath
             // 

@@ -78,7 +78,7 @@ namespace GetBillDemo
                 {
                     // The time is 14 digits plus three padded millisecond digits, 17 in all;
                     // typing 5 milliseconds appends 005.
-                    parms += (string.IsNullOrWhiteSpace(parms) ? "" : "&") + "beginTimestamp="+ String.Format("{0:yyyyMMddHHmmss}", dtpBegin.Value)+ getMSString(tbMS.Text.ToString());
+                    parms += (string.IsNullOrWhiteSpace(parms) ? "" : "&") + "beginTimestamp="+ String.Format("{0:yyyyMMddHHmmss}", dtpBegin.Value)+ getMSString(tbMS.Text);
                 }
                 if (hasPictureVisible)
                 {

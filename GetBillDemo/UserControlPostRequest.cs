@@ -36,7 +36,7 @@ namespace GetBillDemo
                 string postParms = JsonUitl.ConvertJsonString(tbPostParms.Text);
                 string url = Demo.serverUrl + tbApiAddress.Text;
 
-                RestResponseInfo resp = Demo.restClient.Post(url,postParms,"application/json");
+                RestResponseInfo resp = Demo.restClient.Post(url,postParms,ContentType.APPLICATION_JSON);
                 if (resp.Success)
                 {
                     string respStr = resp.ResponseString;

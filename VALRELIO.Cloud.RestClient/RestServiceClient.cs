@@ -197,9 +197,7 @@ namespace VALRELIO.Cloud.RestClient
             string accessKey = GetAccessKey();
 
             request.Method = method.ToString().ToUpper();
-            long expires = 0;
-
-            expires = DateTime.Now.Ticks;
+            long expires = DateTime.Now.Ticks;
             request.Headers.Add(PARAM_COMPUTER_ID, _computerId);
             request.Headers.Add(PARAM_ACCESS_ID, accessId);
             request.Headers.Add(PARAM_EXPIRES, expires.ToString());

@@ -45,7 +45,7 @@ namespace GetBillDemo.Tests
         private void ConnectLicensedServer()
         {
             _cloud.License();
-            // As button1_Click does once a licence is loaded.
+            // As btnSelect_Click does once a licence is loaded.
             Demo.serverUrl = RestServiceClient.RestRootAddress;
         }
 

@@ -40,7 +40,7 @@ namespace VALRELIO.Cloud.RestClient.Utils
             return webRequest;
         }
 
-        public static ResponseInfo Post(string uri, string postData, Dictionary<string,Cookie> cookies=null, string contentType="application/json")
+        public static ResponseInfo Post(string uri, string postData, Dictionary<string,Cookie> cookies=null, string contentType=ContentType.APPLICATION_JSON)
         {
             ResponseInfo responseInfo = new ResponseInfo();
             try
